@@ -569,3 +569,40 @@ public class GameB : MonoBehaviour {
 		}
 	}
 }
+
+[System.Serializable]
+public class Game
+{
+	[Tooltip("Название игры")]
+	public string NameGame;
+	[Tooltip("Название на плитке")]
+	public string NameGameImage;
+	[Tooltip("Иконка")]
+	public Sprite Icon;
+	[Tooltip("ID игры, равен её месту в списке")]
+	public ObscuredInt IDGame;
+	[Space]
+	[Tooltip("Цена")]
+	public ObscuredInt Price;
+	[Tooltip("Место на жестком диске")]
+	public ObscuredInt JestDisk;
+	[Tooltip("Видеопамять в Mb")]
+	public ObscuredInt Videokarta;
+	[Space]
+	[Tooltip("Куплена (1) или нет (0)")]
+	public ObscuredInt CheckBuy;
+	[Tooltip("Сколько раз пройти игру")]
+	public ObscuredInt GameGET;
+	[Tooltip("Сколько раз пройдена")]
+	public ObscuredInt GameCOMPLETED;
+	[Tooltip("Сколько прохождений записано на YouTube")]
+	public ObscuredInt GameLP;
+	[Tooltip("Всего достижений")]
+	public ObscuredInt GameDOSGET;
+	[Tooltip("Получено достижений")]
+	public ObscuredInt GameDOSCOMPLETED;
+}
+[System.Serializable]
+public class PrimerL
+{
+}

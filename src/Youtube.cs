@@ -971,3 +971,53 @@ public class Youtube : MonoBehaviour {
         }
     }
 }
+[System.Serializable]
+public class YouVideo
+{
+    [Tooltip("ID игры в GameBasa, пусто - слот свободен")]
+    public string ID = string.Empty;
+    [Tooltip("Номер прохождения")]
+    public int Number;
+    [Space]
+    [Tooltip("Просмотры")]
+    public int Prosmotri;
+    [Tooltip("Комментарии")]
+    public int Comments;
+    [Tooltip("Лайки")]
+    public int Like;
+    [Tooltip("Дизлайки")]
+    public int Dislike;
+    [Space]
+    [Tooltip("Тексты: название, просмотры, комментарии, лайки, дизлайки")]
+    public Text[] TextInt;
+    [Tooltip("Иконка")]
+    public Image Icon;
+}
+[System.Serializable]
+public class PPYoutube
+{
+    [Tooltip("До скольки видео действует уровень")]
+    public int VideoInt;
+    [Space]
+    [Tooltip("Минимум просмотров")]
+    public int ProsmotriMin;
+    [Tooltip("Максимум просмотров")]
+    public int ProsmotriMax;
+    [Tooltip("Минимум подписчиков")]
+    public int PodpidkiMin;
+    [Tooltip("Максимум подписчиков")]
+    public int PodpidkiMax;
+    [Space]
+    [Tooltip("Минимум комментариев")]
+    public int СommMin;
+    [Tooltip("Максимум комментариев")]
+    public int СommMax;
+    [Tooltip("Минимум лайков")]
+    public int LikeMin;
+    [Tooltip("Максимум лайков")]
+    public int LikeMax;
+    [Tooltip("Минимум дизлайков")]
+    public int DisLikeMin;
+    [Tooltip("Максимум дизлайков")]
+    public int DisLikeMax;
+}

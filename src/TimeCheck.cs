@@ -16,6 +16,9 @@ public class TimeCheck : MonoBehaviour
     public Reklama rek;
     public Youtube YouS;
 
+    // Адрес сервера времени.
+    public string TimeUrl = "https://time.example/test/Time.php";
+
     // Может быть из Unity Inspector, специально выделял.
     // Массивы для использования в методе Sclon().
     public string[] checkD;
@@ -117,7 +120,7 @@ public class TimeCheck : MonoBehaviour
 
     private IEnumerator CheckOnline()
     {
-        WWW www = new WWW("https://time.example/test/Time.php");
+        WWW www = new WWW(TimeUrl);
 
         // Ожидания ответа от Time.php через yield.
         yield return www;

@@ -7,6 +7,7 @@ ObscuredPrefs.FilePath = "prefs.txt";
 var server = new TimeServer();
 var scene = Scene.Build(server.Url);
 scene.Start();
+Console.WriteLine(scene.State()[0]);
 for (string line; (line = Console.ReadLine()) != null && line.Trim() != "quit";)
 {
     scene.Run(line);

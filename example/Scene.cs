@@ -183,7 +183,7 @@ public class Scene
         }
 
         string[] games = { "Тетрис", "Гонки", "Шутер", "Стратегия", "Ролевая игра", "Симулятор" };
-        int[] price = { 100, 300, 800, 1500, 3000, 5000 }, disk = { 1, 10, 30, 40, 60, 80 }, video = { 128, 256, 1024, 2048, 4096, 512 };
+        int[] price = { 100, 300, 800, 1500, 3000, 5000 }, disk = { 1, 10, 30, 120, 60, 80 }, video = { 128, 256, 1024, 512, 4096, 2048 };
         for (int i = 0; i != games.Length; i++)
             GameB.GameBasa.Add(new Game { NameGame = games[i], NameGameImage = games[i].ToUpper(), Icon = Blank, IDGame = i, Price = price[i], JestDisk = disk[i], Videokarta = video[i] });
         Youtube.ButtonGame = new GameObject[games.Length];
@@ -271,7 +271,7 @@ public class Scene
     }
 
     /// <summary>What `show` prints: the player, each non-empty text, each panel, the live tiles.</summary>
-    List<string> State()
+    public List<string> State()
     {
         var tiles = Tiles();
         string Name(GameObject g) => g.transform.parent?.GetComponent<GamePrefab>() is GamePrefab p ? "tile " + tiles.IndexOf(p) + " " + g.name : g.name;

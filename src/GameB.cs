@@ -42,7 +42,7 @@ public class GameB : MonoBehaviour {
 	}
 
 	void Start () {
-		
+		GameOpen (0);
 	}
 
 	public void PlayGame(int index){
@@ -163,8 +163,8 @@ public class GameB : MonoBehaviour {
 				}
 				OCInfoGame (0);
 				if(CameraObject.GetComponent<Shop>().NaushInt > 0){
-					CameraObject.MinXP += Random.Range (5 + CameraObject.GetComponent<Shop> ().NaushP [CameraObject.GetComponent<Shop> ().NaushInt].Info1, 
-						20 + CameraObject.GetComponent<Shop> ().NaushP [CameraObject.GetComponent<Shop> ().NaushInt].Info1);
+					CameraObject.MinXP += Random.Range (5 + CameraObject.GetComponent<Shop> ().NaushP [CameraObject.GetComponent<Shop> ().NaushInt - 1].Info1, 
+						20 + CameraObject.GetComponent<Shop> ().NaushP [CameraObject.GetComponent<Shop> ().NaushInt - 1].Info1);
 				}else{
 					CameraObject.MinXP += Random.Range (5, 20);
 				}
@@ -299,7 +299,7 @@ public class GameB : MonoBehaviour {
 				OpenShopGame (1);
 				OpenShopGame (0);
 			}else{
-				if(CameraObject.MoneyS <= GameBasa[InfoGameID].Price){
+				if(CameraObject.MoneyS < GameBasa[InfoGameID].Price){
 					CameraObject.GetComponent<Shop> ().ErrorText.text = "ВАМ НЕ ХВАТАЕТ ДЕНЕГ НА ДАННУЮ ПОКУПКУ";
 					CameraObject.GetComponent<Shop> ().ShopBuyPanel [3].GetComponent<RectTransform> ().anchoredPosition = new Vector2 (0, -110);
 				}else if((int)CameraObject.MinDisk + (int)GameBasa[InfoGameID].JestDisk > CameraObject.MaxDisk){
@@ -435,18 +435,18 @@ public class GameB : MonoBehaviour {
 			GameInt [1].text = GameBasa [InfoGameID].GameDOSCOMPLETED + "/" + GameBasa [InfoGameID].GameDOSGET;
 			GameInt [2].text = GameBasa [InfoGameID].NameGame;
 			PanelInfoGame [1].SetActive (true);
-			if (GameBasa [InfoGameID].GameGET == GameBasa [InfoGameID].GameCOMPLETED) {
-				prefab [2].GetComponent<GamePrefab> ().Complited ();
-				PanelInfoGame [1].GetComponent<Button> ().interactable = false;
-				PanelInfoGame [1].GetComponentInChildren<Text> ().text = "ИГРА ПРОИДЕНА";
-			}
-			// When GameLP is positive, the play button is hidden, whatever the completion branch
-			// above has set.
+			// When GameLP is positive, the play button is hidden. The completion check runs after
+			// this one, so a finished game keeps its finished state.
 			if (GameBasa [InfoGameID].GameLP > 0) {
 				PanelInfoGame [1].SetActive (false);
 			}else{
 				PanelInfoGame [1].GetComponent<Button> ().interactable = true;
 				PanelInfoGame [1].GetComponentInChildren<Text> ().text = "ПРОИТИ ИГРУ";
+			}
+			if (GameBasa [InfoGameID].GameGET == GameBasa [InfoGameID].GameCOMPLETED) {
+				prefab [2].GetComponent<GamePrefab> ().Complited ();
+				PanelInfoGame [1].GetComponent<Button> ().interactable = false;
+				PanelInfoGame [1].GetComponentInChildren<Text> ().text = "ИГРА ПРОИДЕНА";
 			}
 		}
 		if(index == 1) {

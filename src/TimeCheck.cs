@@ -185,12 +185,6 @@ public class TimeCheck : MonoBehaviour
         }
 
         // Дальше идет субкомпонент с Youtube, т.к. проверяется он отдельно + его меню находится в другом скрипте.
-        if (ObscuredPrefs.GetString("SaveYoutube") != string.Empty)
-        {
-            // This runs before tsy is computed below. It sees whatever tsy held before this point.
-            YouS.AFKCheckMoney();
-        }
-
         // Мы использовали тот же сервер, тот же метод и сделали так, будто это другая переменная.
 
         string timeyou = www.text;
@@ -215,6 +209,12 @@ public class TimeCheck : MonoBehaviour
 
             // Выполняем метод, описанный выше.
             Sclon();
+        }
+
+        // Доход канала за время отсутствия считается, когда tsy уже вычислено.
+        if (ObscuredPrefs.GetString("SaveYoutube") != string.Empty)
+        {
+            YouS.AFKCheckMoney();
         }
 
         // Сохраняем наше время.

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
@@ -21,7 +22,16 @@ public class Works : MonoBehaviour
     public List<Work> WorksCheck = new List<Work>();
     void Start()
     {
-
+        // Доход Online начисляется раз в минуту, пока идет игра.
+        StartCoroutine(WorksCur());
+    }
+    IEnumerator WorksCur()
+    {
+        while (true)
+        {
+            yield return new WaitForSeconds(60);
+            WorksMoney();
+        }
     }
     void Awake()
     {
@@ -147,7 +157,7 @@ public class Works : MonoBehaviour
             if (CameraObject.GetComponent<Shop>().NaushInt > 0)
             {
                 // Extra experience from the bought Naush item is added to both ends of the range.
-                CameraObject.MinXP += Random.Range(WorksCheck[CheckWork].MinXP + (int)CameraObject.GetComponent<Shop>().NaushP[CameraObject.GetComponent<Shop>().NaushInt].Info1, WorksCheck[CheckWork].MaxXP + (int)CameraObject.GetComponent<Shop>().NaushP[CameraObject.GetComponent<Shop>().NaushInt].Info1);
+                CameraObject.MinXP += Random.Range(WorksCheck[CheckWork].MinXP + (int)CameraObject.GetComponent<Shop>().NaushP[CameraObject.GetComponent<Shop>().NaushInt - 1].Info1, WorksCheck[CheckWork].MaxXP + (int)CameraObject.GetComponent<Shop>().NaushP[CameraObject.GetComponent<Shop>().NaushInt - 1].Info1);
             }
             else
             {

@@ -709,7 +709,7 @@ public class Youtube : MonoBehaviour {
 
                 if (CameraObject.GetComponent<Shop>().NaushInt > 0)
                 {
-                    CameraObject.MinXP += Random.Range(5+ CameraObject.GetComponent<Shop>().NaushP[CameraObject.GetComponent<Shop>().NaushInt].Info1, 20 + CameraObject.GetComponent<Shop>().NaushP[CameraObject.GetComponent<Shop>().NaushInt].Info1);
+                    CameraObject.MinXP += Random.Range(5+ CameraObject.GetComponent<Shop>().NaushP[CameraObject.GetComponent<Shop>().NaushInt - 1].Info1, 20 + CameraObject.GetComponent<Shop>().NaushP[CameraObject.GetComponent<Shop>().NaushInt - 1].Info1);
                 }
                 else
                 {

@@ -49,6 +49,15 @@ static class Play
         s.Do("GameB BuyGame 1", "GameB OpenShopGame 1");
     }
 
+    /// <summary>Records a video of the k-th recordable game, to its end.</summary>
+    public static void Record(this Scene s, int k = 0)
+    {
+        s.Run("Youtube OpenYoutube 2");
+        s.Press(s.Youtube.YoutubeP[2], k);
+        s.Run("Youtube OCInfoGame 2");
+        s.Run("wait " + s.Youtube.IntYouTube);
+    }
+
     public static void SetAway(string key, double hours) =>
         ObscuredPrefs.SetString(key, DateTime.Now.AddHours(-hours).ToString("yyyy/M/d/H/m/s", CultureInfo.InvariantCulture));
 }

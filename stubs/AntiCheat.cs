@@ -23,7 +23,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
         public static implicit operator ObscuredLong(long v) => new ObscuredLong { value = v };
         public static implicit operator long(ObscuredLong o) => o.value;
         public static ObscuredLong operator ++(ObscuredLong o) => o.value + 1;
-        public static ObscuredLong operator --(ObscuredLong o) => o.value - 1;
         public override string ToString() => value.ToString();
     }
 

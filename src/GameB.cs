@@ -153,8 +153,9 @@ public class GameB : MonoBehaviour {
 				GameBasa [InfoGameID].GameCOMPLETED += 1;
 				// The achievement gain is drawn around DOSGET/GET, using integer division. For
 				// example, DOSGET 20 and GET 8 give 20/8 = 2, so the gain is Random.Range(1, 5),
-				// which is 1 to 4. GameGET must be nonzero here.
-				GameBasa [InfoGameID].GameDOSCOMPLETED += Random.Range ((int)GameBasa [InfoGameID].GameDOSGET / (int)GameBasa [InfoGameID].GameGET - 1, 
+				// which is 1 to 4. The low end is kept at 0, so the count never falls. GameGET must be
+				// nonzero here.
+				GameBasa [InfoGameID].GameDOSCOMPLETED += Random.Range (Math.Max (0, (int)GameBasa [InfoGameID].GameDOSGET / (int)GameBasa [InfoGameID].GameGET - 1), 
 					(int)GameBasa [InfoGameID].GameDOSGET / (int)GameBasa [InfoGameID].GameGET + 3);
 				// DOSGET is raised to the achieved count, so the achievement bar on the info panel
 				// never goes above 1.

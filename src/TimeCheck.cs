@@ -37,11 +37,11 @@ public class TimeCheck : MonoBehaviour
 
     // Метод Sclon - это метод, который проверяет в массивах в какой кейс попало число. Например, 2 дня - кейс [1],
     // 5 часов - кейс [2].
-    public void Sclon()
+    public void Sclon(TimeSpan ts)
     {
         // ДНИ
         // Сначала он проверяет в какой кейс попадает число от ts.Days. Если дней < 10: 1 - кейс [0], 2-4 - кейс [1],
-        // остальные - кейс [2]. Если дней от 10 до 20, то все числа попадают в кейс [2]. Иначе берется вторая цифра
+        // остальные - кейс [2]. Если дней от 10 до 20, то все числа попадают в кейс [2]. Иначе берется последняя цифра
         // числа и по ней выбирается кейс.
 
         // Если дней меньше 10, то идем в первый if другого if-а.
@@ -61,7 +61,7 @@ public class TimeCheck : MonoBehaviour
         else
         {
             // Устанавливает число в переменную checkint и делает её Obscured.
-            checkint = (ObscuredInt)int.Parse(ts.Days.ToString().Substring(1, 1));
+            checkint = (ObscuredInt)(ts.Days % 10);
             // Если результат 1, то присваиваем "день".
             if (checkint == 1) { TextDays = checkD[0]; }
             // checkint между 1 и 5 - присвоить "дня".
@@ -132,6 +132,7 @@ public class TimeCheck : MonoBehaviour
             print("Ошибка: " + www.error);
             // On a network error nothing is saved and no offline money is paid, so the stored
             // times keep their old values until a later successful start.
+            www.Dispose();
             yield break;
         }
 
@@ -158,7 +159,7 @@ public class TimeCheck : MonoBehaviour
                 ts.Minutes, ts.Seconds));
 
             // Выполняем метод, описанный выше.
-            Sclon();
+            Sclon(ts);
         }
 
         // Дальше идет различная проверка по покупкам и т.д.
@@ -208,7 +209,7 @@ public class TimeCheck : MonoBehaviour
                 tsy.Minutes, tsy.Seconds));
 
             // Выполняем метод, описанный выше.
-            Sclon();
+            Sclon(tsy);
         }
 
         // Доход канала за время отсутствия считается, когда tsy уже вычислено.
@@ -219,5 +220,6 @@ public class TimeCheck : MonoBehaviour
 
         // Сохраняем наше время.
         ObscuredPrefs.SetString("YouTime", timeyou);
+        www.Dispose();
     }
 }

@@ -239,7 +239,7 @@ public class Works : MonoBehaviour
             }
         }
         //Развертывание работ в спиоск
-        LoadIntWorks = LoadWorks[3].Split(',');
+        LoadIntWorks = LoadWorks[WorksCheck.Count].Split(',');
         // The last group holds the upgrade level, the price and the chosen job index, in the order
         // written by SaveStringWorks.
         LvlWorks = int.Parse(LoadIntWorks[0]);

@@ -519,7 +519,7 @@ public class Youtube : MonoBehaviour {
                     // Integer division runs before each multiply, so values under 100 add no
                     // bonus. Example: base 250, bonus 10 and 1234 subscribers give 250 + 2*10 +
                     // 12*(1..9), which is 282..378 views.
-                    HPProsmotri = HPProsmotri + HPProsmotri / 100 * HPBonusProsmotri + (int)Podpischiki / 100 * Random.Range(1, 10);
+                    HPProsmotri = HPProsmotri + HPProsmotri / 100 * HPBonusProsmotri + (int)(Podpischiki / 100) * Random.Range(1, 10);
                     Prosmtri += HPProsmotri;
 
 
@@ -568,7 +568,7 @@ public class Youtube : MonoBehaviour {
                     }
 
                     HPBonusProsmotri += CameraObject.Skills[4];
-					HPProsmotri = HPProsmotri + HPProsmotri / 100 * HPBonusProsmotri + (int)Podpischiki /100 * Random.Range(1,10);
+					HPProsmotri = HPProsmotri + HPProsmotri / 100 * HPBonusProsmotri + (int)(Podpischiki / 100) * Random.Range(1,10);
 					Prosmtri += HPProsmotri;
 
                     int HPProstYou = Random.Range(PPY[CheckIntV].PodpidkiMin, PPY[CheckIntV].PodpidkiMax);
@@ -607,7 +607,7 @@ public class Youtube : MonoBehaviour {
 					}
 
                     HPBonusProsmotri += CameraObject.Skills[4];
-                    HPProsmotri = HPProsmotri + HPProsmotri / 100 * HPBonusProsmotri + (int)Podpischiki / 100 * Random.Range(1, 10);
+                    HPProsmotri = HPProsmotri + HPProsmotri / 100 * HPBonusProsmotri + (int)(Podpischiki / 100) * Random.Range(1, 10);
 					Prosmtri += HPProsmotri;
 
 					int HPProstYou = Random.Range(PPY[CheckIntV].PodpidkiMin, PPY[CheckIntV].PodpidkiMax);
@@ -648,7 +648,7 @@ public class Youtube : MonoBehaviour {
 					}
 					HPBonusProsmotri += CameraObject.Skills[4];
 
-					HPProsmotri = HPProsmotri + HPProsmotri / 100 * HPBonusProsmotri + (int)Podpischiki / 100 * Random.Range(1, 10);
+					HPProsmotri = HPProsmotri + HPProsmotri / 100 * HPBonusProsmotri + (int)(Podpischiki / 100) * Random.Range(1, 10);
                     // Example: 7 videos and a 300-view roll add 300*4 = 1200 channel views on this
                     // tick.
                     Prosmtri += HPProsmotri * (VideoGame - 3);
@@ -760,7 +760,7 @@ public class Youtube : MonoBehaviour {
 				}
 				HPBonusProsmotri += CameraObject.Skills[4];
 
-				HPProsmotri = HPProsmotri + HPProsmotri / 100 * HPBonusProsmotri + (int)Podpischiki / 100 * Random.Range(1, 10);
+				HPProsmotri = HPProsmotri + HPProsmotri / 100 * HPBonusProsmotri + (int)(Podpischiki / 100) * Random.Range(1, 10);
                 // Adding the value times Timerlong multiplies the roll by (1 + hours). Example:
                 // 300 views over 5 hours becomes 1800. With Timerlong 0 the slot still gains one
                 // plain roll.
@@ -805,7 +805,7 @@ public class Youtube : MonoBehaviour {
 				}
 
 				HPBonusProsmotri += CameraObject.Skills[4];
-				HPProsmotri = HPProsmotri + HPProsmotri / 100 * HPBonusProsmotri + (int)Podpischiki / 100 * Random.Range(1, 10);
+				HPProsmotri = HPProsmotri + HPProsmotri / 100 * HPBonusProsmotri + (int)(Podpischiki / 100) * Random.Range(1, 10);
                 HPProsmotri += HPProsmotri * Timerlong;
 				Prosmtri += HPProsmotri;
 
@@ -839,7 +839,7 @@ public class Youtube : MonoBehaviour {
 				}
 
 				HPBonusProsmotri += CameraObject.Skills[4];
-				HPProsmotri = HPProsmotri + HPProsmotri / 100 * HPBonusProsmotri + (int)Podpischiki / 100 * Random.Range(1, 10);
+				HPProsmotri = HPProsmotri + HPProsmotri / 100 * HPBonusProsmotri + (int)(Podpischiki / 100) * Random.Range(1, 10);
                 HPProsmotri += HPProsmotri * Timerlong;
 				Prosmtri += HPProsmotri;
 
@@ -871,7 +871,7 @@ public class Youtube : MonoBehaviour {
 				}
 				HPBonusProsmotri += CameraObject.Skills[4];
 
-				HPProsmotri = HPProsmotri + HPProsmotri / 100 * HPBonusProsmotri + (int)Podpischiki / 100 * Random.Range(1, 10);
+				HPProsmotri = HPProsmotri + HPProsmotri / 100 * HPBonusProsmotri + (int)(Podpischiki / 100) * Random.Range(1, 10);
                 // Videos beyond the three slots are scaled by hours with no +1. Under one hour
                 // away, they add nothing.
                 Prosmtri += HPProsmotri * (VideoGame - 3) * Timerlong;
@@ -930,9 +930,9 @@ public class Youtube : MonoBehaviour {
         LoadIntYoutube = LoadYoutube[0].Split(',');
         
         NameYou = LoadIntYoutube[0];
-        Podpischiki = int.Parse(LoadIntYoutube[1]);
-        VideoGame = int.Parse(LoadIntYoutube[2]);
-        Prosmtri = int.Parse(LoadIntYoutube[3]);
+        Podpischiki = long.Parse(LoadIntYoutube[1]);
+        VideoGame = long.Parse(LoadIntYoutube[2]);
+        Prosmtri = long.Parse(LoadIntYoutube[3]);
         // There must be at least LPY.Count slot records after the header. Fewer records, or a
         // non-numeric field, will throw in Split indexing or int.Parse.
         for (int a = 0; a != LPY.Count; a++)

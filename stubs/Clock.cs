@@ -75,7 +75,7 @@ namespace UnityEngine
     }
 
     /// <summary>A GET request, finished when the coroutine that yields it resumes.</summary>
-    public class WWW
+    public class WWW : IDisposable
     {
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
         public string text = "";
@@ -86,5 +86,8 @@ namespace UnityEngine
             try { text = client.GetStringAsync(url).GetAwaiter().GetResult(); }
             catch (Exception e) { error = e.Message; }
         }
+
+        // The reply is read in the constructor, so nothing is left to release.
+        public void Dispose() { }
     }
 }

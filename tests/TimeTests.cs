@@ -41,8 +41,7 @@ public class TimeTests
         foreach (var (n, forms) in new[] { (1, "день час минута"), (3, "дня часа минуты"), (5, "дней часов минут"), (0, "дней часов минут"),
             (12, "дней часов минут"), (21, "день час минута"), (23, "дня часа минуты") })
         {
-            s.Time.ts = new TimeSpan(n, n, n, 0);
-            s.Run("TimeCheck Sclon");
+            s.Time.Sclon(new TimeSpan(n, n, n, 0));
             Assert.Equal(forms, s.Time.TextDays + " " + s.Time.TextHours + " " + s.Time.TextMinutes);
         }
     }

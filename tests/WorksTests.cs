@@ -95,5 +95,9 @@ public class WorksTests
         Assert.Equal(2, (int)s.Works.LvlWorks);
         Assert.Equal(1150, (int)s.Works.PriceUP);
         Assert.Equal(ranges, s.Works.WorksCheck.Select(w => w.MinOnline + "-" + w.MaxOnline + "/" + w.MinClick + "-" + w.MaxClick));
+        // A list of other than three jobs keeps the level, price and chosen job.
+        s.Works.WorksCheck.Add(new Work { MinOnline = 7, MaxOnline = 8, MinClick = 9, MaxClick = 10 });
+        s.Do("Works BuyUP 0", "Works SaveStringWorks", "Works LoadStringWorks");
+        Assert.Equal((3, 1315, 0), ((int)s.Works.LvlWorks, (int)s.Works.PriceUP, (int)s.Works.CheckWork));
     }
 }

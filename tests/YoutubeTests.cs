@@ -102,7 +102,12 @@ public class YoutubeTests
         s.Record();
         var v = s.Youtube.LPY[0];
         var before = (v.ID, v.Number);
+        s.Youtube.Podpischiki = 3000000000L;
+        s.Youtube.Prosmtri = 5000000000L;
         s = s.Restart();
+        // Counts past int's range load, and the channel goes on earning on them.
+        Assert.InRange((long)s.Youtube.Podpischiki, 3000000000L, 3100000000L);
+        Assert.InRange((long)s.Youtube.Prosmtri, 5000000000L, 5500000000L);
         v = s.Youtube.LPY[0];
         Assert.Equal(before.ID, v.ID);
         Assert.Equal(before.Number, v.Number);

@@ -199,23 +199,23 @@ public class Shop : MonoBehaviour
                     // closing adds to the same count.
                     if (MonitorInt < MonitorB[y].ID && CheckButon != 4)
                     {
-                        GameObject yyy = Instantiate(prefab);
-                        yyy.transform.SetParent(ShopBuyPanel[1].transform, false);
-                        yyy.GetComponent<GamePrefab>().ID = MonitorB[y].ID;
+                        GameObject button = Instantiate(prefab);
+                        button.transform.SetParent(ShopBuyPanel[1].transform, false);
+                        button.GetComponent<GamePrefab>().ID = MonitorB[y].ID;
                         // This reads by ID - 1 while the lines for B1T and B2T read by y. Both
                         // point at the same item only while the list follows the ID order.
-                        yyy.GetComponent<GamePrefab>().Icon.sprite = MonitorB[yyy.GetComponent<GamePrefab>().ID - 1].Icon;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[0].text = MonitorB[yyy.GetComponent<GamePrefab>().ID - 1].NameGame;                        
-                        yyy.GetComponent<GamePrefab>().InfoBasa[1].text = MonitorB[yyy.GetComponent<GamePrefab>().ID - 1].Price.ToString();
-                        yyy.GetComponent<GamePrefab>().InfoBasa[4].text = MonitorB[y].B1T;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[5].text = MonitorB[y].B2T;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[2].text = MonitorB[yyy.GetComponent<GamePrefab>().ID - 1].Info1;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[3].text = MonitorB[yyy.GetComponent<GamePrefab>().ID - 1].Info2;
-                        yyy.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();                        
+                        button.GetComponent<GamePrefab>().Icon.sprite = MonitorB[button.GetComponent<GamePrefab>().ID - 1].Icon;
+                        button.GetComponent<GamePrefab>().InfoBasa[0].text = MonitorB[button.GetComponent<GamePrefab>().ID - 1].NameGame;                        
+                        button.GetComponent<GamePrefab>().InfoBasa[1].text = MonitorB[button.GetComponent<GamePrefab>().ID - 1].Price.ToString();
+                        button.GetComponent<GamePrefab>().InfoBasa[4].text = MonitorB[y].B1T;
+                        button.GetComponent<GamePrefab>().InfoBasa[5].text = MonitorB[y].B2T;
+                        button.GetComponent<GamePrefab>().InfoBasa[2].text = MonitorB[button.GetComponent<GamePrefab>().ID - 1].Info1;
+                        button.GetComponent<GamePrefab>().InfoBasa[3].text = MonitorB[button.GetComponent<GamePrefab>().ID - 1].Info2;
+                        button.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();                        
                         // The button remembers its slot so that a purchase can destroy exactly
                         // this object through InfoButtonInt.
-                        ButtonGame[CheckButon] = yyy;
-                        yyy.GetComponent<GamePrefab>().CheckButton = CheckButon;
+                        ButtonGame[CheckButon] = button;
+                        button.GetComponent<GamePrefab>().CheckButton = CheckButon;
                         CheckButon++;
                     }
                 }
@@ -229,21 +229,21 @@ public class Shop : MonoBehaviour
                     if (CorpusInt < CorpusB[y].ID && CheckButon != 4)
                     {
 
-                        GameObject yyy = Instantiate(prefab);
-                        yyy.transform.SetParent(ShopBuyPanel[1].transform, false);
-                        yyy.GetComponent<GamePrefab>().ID = CorpusB[y].ID;
-                        yyy.GetComponent<GamePrefab>().Icon.sprite = CorpusB[yyy.GetComponent<GamePrefab>().ID - 1].Icon;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[0].text = CorpusB[yyy.GetComponent<GamePrefab>().ID - 1].NameGame;
+                        GameObject button = Instantiate(prefab);
+                        button.transform.SetParent(ShopBuyPanel[1].transform, false);
+                        button.GetComponent<GamePrefab>().ID = CorpusB[y].ID;
+                        button.GetComponent<GamePrefab>().Icon.sprite = CorpusB[button.GetComponent<GamePrefab>().ID - 1].Icon;
+                        button.GetComponent<GamePrefab>().InfoBasa[0].text = CorpusB[button.GetComponent<GamePrefab>().ID - 1].NameGame;
 
-                        yyy.GetComponent<GamePrefab>().InfoBasa[1].text = CorpusB[yyy.GetComponent<GamePrefab>().ID - 1].Price.ToString();
-                        yyy.GetComponent<GamePrefab>().InfoBasa[4].text = CorpusB[y].B1T;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[5].text = CorpusB[y].B2T;
+                        button.GetComponent<GamePrefab>().InfoBasa[1].text = CorpusB[button.GetComponent<GamePrefab>().ID - 1].Price.ToString();
+                        button.GetComponent<GamePrefab>().InfoBasa[4].text = CorpusB[y].B1T;
+                        button.GetComponent<GamePrefab>().InfoBasa[5].text = CorpusB[y].B2T;
                         // For cases, the Pamayt value is shown as a percentage.
-                        yyy.GetComponent<GamePrefab>().InfoBasa[2].text = CorpusB[yyy.GetComponent<GamePrefab>().ID - 1].Pamayt + "%";
-                        yyy.GetComponent<GamePrefab>().InfoBasa[3].text = CorpusB[yyy.GetComponent<GamePrefab>().ID - 1].Info2;
-                        yyy.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
-                        ButtonGame[CheckButon] = yyy;
-                        yyy.GetComponent<GamePrefab>().CheckButton = CheckButon;
+                        button.GetComponent<GamePrefab>().InfoBasa[2].text = CorpusB[button.GetComponent<GamePrefab>().ID - 1].Pamayt + "%";
+                        button.GetComponent<GamePrefab>().InfoBasa[3].text = CorpusB[button.GetComponent<GamePrefab>().ID - 1].Info2;
+                        button.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
+                        ButtonGame[CheckButon] = button;
+                        button.GetComponent<GamePrefab>().CheckButton = CheckButon;
                         CheckButon++;
                     }
                 }
@@ -258,30 +258,30 @@ public class Shop : MonoBehaviour
                 {
                     if (VideoInt < Video[y].ID && CheckButon != 4)
                     {
-                        GameObject yyy = Instantiate(prefab);
-                        yyy.transform.SetParent(ShopBuyPanel[1].transform, false);
-                        yyy.GetComponent<GamePrefab>().ID = Video[y].ID;
-                        yyy.GetComponent<GamePrefab>().Icon.sprite = Video[yyy.GetComponent<GamePrefab>().ID - 1].Icon;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[0].text = Video[yyy.GetComponent<GamePrefab>().ID - 1].NameGame;
+                        GameObject button = Instantiate(prefab);
+                        button.transform.SetParent(ShopBuyPanel[1].transform, false);
+                        button.GetComponent<GamePrefab>().ID = Video[y].ID;
+                        button.GetComponent<GamePrefab>().Icon.sprite = Video[button.GetComponent<GamePrefab>().ID - 1].Icon;
+                        button.GetComponent<GamePrefab>().InfoBasa[0].text = Video[button.GetComponent<GamePrefab>().ID - 1].NameGame;
 
-                        yyy.GetComponent<GamePrefab>().InfoBasa[1].text = Video[yyy.GetComponent<GamePrefab>().ID - 1].Price.ToString();
+                        button.GetComponent<GamePrefab>().InfoBasa[1].text = Video[button.GetComponent<GamePrefab>().ID - 1].Price.ToString();
 
-                        yyy.GetComponent<GamePrefab>().InfoBasa[4].text = Video[y].B1T;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[5].text = Video[y].B2T;
+                        button.GetComponent<GamePrefab>().InfoBasa[4].text = Video[y].B1T;
+                        button.GetComponent<GamePrefab>().InfoBasa[5].text = Video[y].B2T;
                         // A value above 100 is shown in megabytes, otherwise in gigabytes.
                         // Example: 512 shows as "512 Mb", 8 shows as "8 Gb".
-                        if (Video[yyy.GetComponent<GamePrefab>().ID - 1].Pamayt > 100)
+                        if (Video[button.GetComponent<GamePrefab>().ID - 1].Pamayt > 100)
                         {
-                            yyy.GetComponent<GamePrefab>().InfoBasa[2].text = Video[yyy.GetComponent<GamePrefab>().ID - 1].Pamayt + " Mb";
+                            button.GetComponent<GamePrefab>().InfoBasa[2].text = Video[button.GetComponent<GamePrefab>().ID - 1].Pamayt + " Mb";
                         }
                         else
                         {
-                            yyy.GetComponent<GamePrefab>().InfoBasa[2].text = Video[yyy.GetComponent<GamePrefab>().ID - 1].Pamayt + " Gb";
+                            button.GetComponent<GamePrefab>().InfoBasa[2].text = Video[button.GetComponent<GamePrefab>().ID - 1].Pamayt + " Gb";
                         }
-                        yyy.GetComponent<GamePrefab>().InfoBasa[3].text = Video[yyy.GetComponent<GamePrefab>().ID - 1].Time + "%";
-                        yyy.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
-                        ButtonGame[CheckButon] = yyy;
-                        yyy.GetComponent<GamePrefab>().CheckButton = CheckButon;
+                        button.GetComponent<GamePrefab>().InfoBasa[3].text = Video[button.GetComponent<GamePrefab>().ID - 1].Time + "%";
+                        button.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
+                        ButtonGame[CheckButon] = button;
+                        button.GetComponent<GamePrefab>().CheckButton = CheckButon;
                         CheckButon++;
                     }
                 }
@@ -296,29 +296,29 @@ public class Shop : MonoBehaviour
                 {
                     if (DiskInt < JDisk[y].ID && CheckButon != 4)
                     {
-                        GameObject yyy = Instantiate(prefab);
-                        yyy.transform.SetParent(ShopBuyPanel[1].transform, false);
-                        yyy.GetComponent<GamePrefab>().ID = JDisk[y].ID;
-                        yyy.GetComponent<GamePrefab>().Icon.sprite = JDisk[yyy.GetComponent<GamePrefab>().ID - 1].Icon;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[0].text = JDisk[yyy.GetComponent<GamePrefab>().ID - 1].NameGame;
+                        GameObject button = Instantiate(prefab);
+                        button.transform.SetParent(ShopBuyPanel[1].transform, false);
+                        button.GetComponent<GamePrefab>().ID = JDisk[y].ID;
+                        button.GetComponent<GamePrefab>().Icon.sprite = JDisk[button.GetComponent<GamePrefab>().ID - 1].Icon;
+                        button.GetComponent<GamePrefab>().InfoBasa[0].text = JDisk[button.GetComponent<GamePrefab>().ID - 1].NameGame;
 
-                        yyy.GetComponent<GamePrefab>().InfoBasa[1].text = JDisk[yyy.GetComponent<GamePrefab>().ID - 1].Price.ToString();
+                        button.GetComponent<GamePrefab>().InfoBasa[1].text = JDisk[button.GetComponent<GamePrefab>().ID - 1].Price.ToString();
                         // A value above 100 is shown in gigabytes, otherwise in terabytes.
                         // Example: 500 shows as "500 Gb", 2 shows as "2 Tb".
-                        if(JDisk[yyy.GetComponent<GamePrefab>().ID - 1].Pamayt > 100)
+                        if(JDisk[button.GetComponent<GamePrefab>().ID - 1].Pamayt > 100)
                         {
-                            yyy.GetComponent<GamePrefab>().InfoBasa[2].text = JDisk[yyy.GetComponent<GamePrefab>().ID - 1].Pamayt + " Gb";
+                            button.GetComponent<GamePrefab>().InfoBasa[2].text = JDisk[button.GetComponent<GamePrefab>().ID - 1].Pamayt + " Gb";
                         }
                         else
                         {
-                            yyy.GetComponent<GamePrefab>().InfoBasa[2].text = JDisk[yyy.GetComponent<GamePrefab>().ID - 1].Pamayt + " Tb";
+                            button.GetComponent<GamePrefab>().InfoBasa[2].text = JDisk[button.GetComponent<GamePrefab>().ID - 1].Pamayt + " Tb";
                         }
-                        yyy.GetComponent<GamePrefab>().InfoBasa[4].text = JDisk[y].B1T;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[5].text = JDisk[y].B2T;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[3].text = JDisk[yyy.GetComponent<GamePrefab>().ID - 1].Info2;
-                        yyy.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
-                        ButtonGame[CheckButon] = yyy;
-                        yyy.GetComponent<GamePrefab>().CheckButton = CheckButon;
+                        button.GetComponent<GamePrefab>().InfoBasa[4].text = JDisk[y].B1T;
+                        button.GetComponent<GamePrefab>().InfoBasa[5].text = JDisk[y].B2T;
+                        button.GetComponent<GamePrefab>().InfoBasa[3].text = JDisk[button.GetComponent<GamePrefab>().ID - 1].Info2;
+                        button.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
+                        ButtonGame[CheckButon] = button;
+                        button.GetComponent<GamePrefab>().CheckButton = CheckButon;
                         CheckButon++;
                     }
                 }
@@ -332,20 +332,20 @@ public class Shop : MonoBehaviour
                 {
                     if (OperInt < OperP[y].ID && CheckButon != 4)
                     {
-                        GameObject yyy = Instantiate(prefab);
-                        yyy.transform.SetParent(ShopBuyPanel[1].transform, false);
-                        yyy.GetComponent<GamePrefab>().ID = OperP[y].ID;
-                        yyy.GetComponent<GamePrefab>().Icon.sprite = OperP[yyy.GetComponent<GamePrefab>().ID - 1].Icon;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[0].text = OperP[yyy.GetComponent<GamePrefab>().ID - 1].NameGame;
+                        GameObject button = Instantiate(prefab);
+                        button.transform.SetParent(ShopBuyPanel[1].transform, false);
+                        button.GetComponent<GamePrefab>().ID = OperP[y].ID;
+                        button.GetComponent<GamePrefab>().Icon.sprite = OperP[button.GetComponent<GamePrefab>().ID - 1].Icon;
+                        button.GetComponent<GamePrefab>().InfoBasa[0].text = OperP[button.GetComponent<GamePrefab>().ID - 1].NameGame;
 
-                        yyy.GetComponent<GamePrefab>().InfoBasa[1].text = OperP[yyy.GetComponent<GamePrefab>().ID - 1].Price.ToString();
-                        yyy.GetComponent<GamePrefab>().InfoBasa[4].text = OperP[y].B1T;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[5].text = OperP[y].B2T;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[2].text = OperP[yyy.GetComponent<GamePrefab>().ID - 1].Pamayt + " Gb";
-                        yyy.GetComponent<GamePrefab>().InfoBasa[3].text = OperP[yyy.GetComponent<GamePrefab>().ID - 1].Info2 + "%";
-                        yyy.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
-                        ButtonGame[CheckButon] = yyy;
-                        yyy.GetComponent<GamePrefab>().CheckButton = CheckButon;
+                        button.GetComponent<GamePrefab>().InfoBasa[1].text = OperP[button.GetComponent<GamePrefab>().ID - 1].Price.ToString();
+                        button.GetComponent<GamePrefab>().InfoBasa[4].text = OperP[y].B1T;
+                        button.GetComponent<GamePrefab>().InfoBasa[5].text = OperP[y].B2T;
+                        button.GetComponent<GamePrefab>().InfoBasa[2].text = OperP[button.GetComponent<GamePrefab>().ID - 1].Pamayt + " Gb";
+                        button.GetComponent<GamePrefab>().InfoBasa[3].text = OperP[button.GetComponent<GamePrefab>().ID - 1].Info2 + "%";
+                        button.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
+                        ButtonGame[CheckButon] = button;
+                        button.GetComponent<GamePrefab>().CheckButton = CheckButon;
                         CheckButon++;
                     }
                 }
@@ -359,21 +359,21 @@ public class Shop : MonoBehaviour
                 {
                     if (BlockInt < BlockP[y].ID && CheckButon != 4)
                     {
-                        GameObject yyy = Instantiate(prefab);
-                        yyy.transform.SetParent(ShopBuyPanel[1].transform, false);
-                        yyy.GetComponent<GamePrefab>().ID = BlockP[y].ID;
-                        yyy.GetComponent<GamePrefab>().Icon.sprite = BlockP[yyy.GetComponent<GamePrefab>().ID - 1].Icon;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[0].text = BlockP[yyy.GetComponent<GamePrefab>().ID - 1].NameGame;
+                        GameObject button = Instantiate(prefab);
+                        button.transform.SetParent(ShopBuyPanel[1].transform, false);
+                        button.GetComponent<GamePrefab>().ID = BlockP[y].ID;
+                        button.GetComponent<GamePrefab>().Icon.sprite = BlockP[button.GetComponent<GamePrefab>().ID - 1].Icon;
+                        button.GetComponent<GamePrefab>().InfoBasa[0].text = BlockP[button.GetComponent<GamePrefab>().ID - 1].NameGame;
 
-                        yyy.GetComponent<GamePrefab>().InfoBasa[1].text = BlockP[yyy.GetComponent<GamePrefab>().ID - 1].Price.ToString();
-                        yyy.GetComponent<GamePrefab>().InfoBasa[4].text = BlockP[y].B1T;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[5].text = BlockP[y].B2T;
+                        button.GetComponent<GamePrefab>().InfoBasa[1].text = BlockP[button.GetComponent<GamePrefab>().ID - 1].Price.ToString();
+                        button.GetComponent<GamePrefab>().InfoBasa[4].text = BlockP[y].B1T;
+                        button.GetComponent<GamePrefab>().InfoBasa[5].text = BlockP[y].B2T;
                         // For power supplies, Pamayt holds watts.
-                        yyy.GetComponent<GamePrefab>().InfoBasa[2].text = BlockP[yyy.GetComponent<GamePrefab>().ID - 1].Pamayt + " Вт";
-                        yyy.GetComponent<GamePrefab>().InfoBasa[3].text = BlockP[yyy.GetComponent<GamePrefab>().ID - 1].Info2 + "%";
-                        yyy.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
-                        ButtonGame[CheckButon] = yyy;
-                        yyy.GetComponent<GamePrefab>().CheckButton = CheckButon;
+                        button.GetComponent<GamePrefab>().InfoBasa[2].text = BlockP[button.GetComponent<GamePrefab>().ID - 1].Pamayt + " Вт";
+                        button.GetComponent<GamePrefab>().InfoBasa[3].text = BlockP[button.GetComponent<GamePrefab>().ID - 1].Info2 + "%";
+                        button.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
+                        ButtonGame[CheckButon] = button;
+                        button.GetComponent<GamePrefab>().CheckButton = CheckButon;
                         CheckButon++;
                     }
                 }
@@ -387,20 +387,20 @@ public class Shop : MonoBehaviour
                 {
                     if (ProcInt < ProcP[y].ID && CheckButon != 4)
                     {
-                        GameObject yyy = Instantiate(prefab);
-                        yyy.transform.SetParent(ShopBuyPanel[1].transform, false);
-                        yyy.GetComponent<GamePrefab>().ID = ProcP[y].ID;
-                        yyy.GetComponent<GamePrefab>().Icon.sprite = ProcP[yyy.GetComponent<GamePrefab>().ID - 1].Icon;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[0].text = ProcP[yyy.GetComponent<GamePrefab>().ID - 1].NameGame;
+                        GameObject button = Instantiate(prefab);
+                        button.transform.SetParent(ShopBuyPanel[1].transform, false);
+                        button.GetComponent<GamePrefab>().ID = ProcP[y].ID;
+                        button.GetComponent<GamePrefab>().Icon.sprite = ProcP[button.GetComponent<GamePrefab>().ID - 1].Icon;
+                        button.GetComponent<GamePrefab>().InfoBasa[0].text = ProcP[button.GetComponent<GamePrefab>().ID - 1].NameGame;
 
-                        yyy.GetComponent<GamePrefab>().InfoBasa[1].text = ProcP[yyy.GetComponent<GamePrefab>().ID - 1].Price.ToString();
-                        yyy.GetComponent<GamePrefab>().InfoBasa[4].text = ProcP[y].B1T;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[5].text = ProcP[y].B2T;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[2].text = ProcP[yyy.GetComponent<GamePrefab>().ID - 1].Info1;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[3].text = ProcP[yyy.GetComponent<GamePrefab>().ID - 1].Info2 + "%";
-                        yyy.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
-                        ButtonGame[CheckButon] = yyy;
-                        yyy.GetComponent<GamePrefab>().CheckButton = CheckButon;
+                        button.GetComponent<GamePrefab>().InfoBasa[1].text = ProcP[button.GetComponent<GamePrefab>().ID - 1].Price.ToString();
+                        button.GetComponent<GamePrefab>().InfoBasa[4].text = ProcP[y].B1T;
+                        button.GetComponent<GamePrefab>().InfoBasa[5].text = ProcP[y].B2T;
+                        button.GetComponent<GamePrefab>().InfoBasa[2].text = ProcP[button.GetComponent<GamePrefab>().ID - 1].Info1;
+                        button.GetComponent<GamePrefab>().InfoBasa[3].text = ProcP[button.GetComponent<GamePrefab>().ID - 1].Info2 + "%";
+                        button.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
+                        ButtonGame[CheckButon] = button;
+                        button.GetComponent<GamePrefab>().CheckButton = CheckButon;
                         CheckButon++;
                     }
                 }
@@ -419,20 +419,20 @@ public class Shop : MonoBehaviour
                 {
                     if (WebcamInt < WebcamP[y].ID && CheckButon != 4)
                     {
-                        GameObject yyy = Instantiate(prefab);
-                        yyy.transform.SetParent(ShopBuyPanel[1].transform, false);
-                        yyy.GetComponent<GamePrefab>().ID = WebcamP[y].ID;
-                        yyy.GetComponent<GamePrefab>().Icon.sprite = WebcamP[yyy.GetComponent<GamePrefab>().ID - 1].Icon;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[0].text = WebcamP[yyy.GetComponent<GamePrefab>().ID - 1].NameGame;
+                        GameObject button = Instantiate(prefab);
+                        button.transform.SetParent(ShopBuyPanel[1].transform, false);
+                        button.GetComponent<GamePrefab>().ID = WebcamP[y].ID;
+                        button.GetComponent<GamePrefab>().Icon.sprite = WebcamP[button.GetComponent<GamePrefab>().ID - 1].Icon;
+                        button.GetComponent<GamePrefab>().InfoBasa[0].text = WebcamP[button.GetComponent<GamePrefab>().ID - 1].NameGame;
 
-                        yyy.GetComponent<GamePrefab>().InfoBasa[1].text = WebcamP[yyy.GetComponent<GamePrefab>().ID - 1].Price.ToString();
-                        yyy.GetComponent<GamePrefab>().InfoBasa[4].text = WebcamP[y].B1T;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[5].text = WebcamP[y].B2T;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[2].text = WebcamP[yyy.GetComponent<GamePrefab>().ID - 1].Info1;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[3].text = WebcamP[yyy.GetComponent<GamePrefab>().ID - 1].Info2 + "%";
-                        yyy.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
-                        ButtonGame[CheckButon] = yyy;
-                        yyy.GetComponent<GamePrefab>().CheckButton = CheckButon;
+                        button.GetComponent<GamePrefab>().InfoBasa[1].text = WebcamP[button.GetComponent<GamePrefab>().ID - 1].Price.ToString();
+                        button.GetComponent<GamePrefab>().InfoBasa[4].text = WebcamP[y].B1T;
+                        button.GetComponent<GamePrefab>().InfoBasa[5].text = WebcamP[y].B2T;
+                        button.GetComponent<GamePrefab>().InfoBasa[2].text = WebcamP[button.GetComponent<GamePrefab>().ID - 1].Info1;
+                        button.GetComponent<GamePrefab>().InfoBasa[3].text = WebcamP[button.GetComponent<GamePrefab>().ID - 1].Info2 + "%";
+                        button.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
+                        ButtonGame[CheckButon] = button;
+                        button.GetComponent<GamePrefab>().CheckButton = CheckButon;
                         CheckButon++;
                     }
                 }
@@ -446,20 +446,20 @@ public class Shop : MonoBehaviour
                     if (MicrofonInt < MicrofonP[y].ID && CheckButon != 4)
                     {
 
-                        GameObject yyy = Instantiate(prefab);
-                        yyy.transform.SetParent(ShopBuyPanel[1].transform, false);
-                        yyy.GetComponent<GamePrefab>().ID = MicrofonP[y].ID;
-                        yyy.GetComponent<GamePrefab>().Icon.sprite = MicrofonP[yyy.GetComponent<GamePrefab>().ID - 1].Icon;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[0].text = MicrofonP[yyy.GetComponent<GamePrefab>().ID - 1].NameGame;
+                        GameObject button = Instantiate(prefab);
+                        button.transform.SetParent(ShopBuyPanel[1].transform, false);
+                        button.GetComponent<GamePrefab>().ID = MicrofonP[y].ID;
+                        button.GetComponent<GamePrefab>().Icon.sprite = MicrofonP[button.GetComponent<GamePrefab>().ID - 1].Icon;
+                        button.GetComponent<GamePrefab>().InfoBasa[0].text = MicrofonP[button.GetComponent<GamePrefab>().ID - 1].NameGame;
 
-                        yyy.GetComponent<GamePrefab>().InfoBasa[1].text = MicrofonP[yyy.GetComponent<GamePrefab>().ID - 1].Price.ToString();
-                        yyy.GetComponent<GamePrefab>().InfoBasa[4].text = MicrofonP[y].B1T;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[5].text = MicrofonP[y].B2T;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[2].text = MicrofonP[yyy.GetComponent<GamePrefab>().ID - 1].Info1 + "%";
-                        yyy.GetComponent<GamePrefab>().InfoBasa[3].text = MicrofonP[yyy.GetComponent<GamePrefab>().ID - 1].Info2;
-                        yyy.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
-                        ButtonGame[CheckButon] = yyy;
-                        yyy.GetComponent<GamePrefab>().CheckButton = CheckButon;
+                        button.GetComponent<GamePrefab>().InfoBasa[1].text = MicrofonP[button.GetComponent<GamePrefab>().ID - 1].Price.ToString();
+                        button.GetComponent<GamePrefab>().InfoBasa[4].text = MicrofonP[y].B1T;
+                        button.GetComponent<GamePrefab>().InfoBasa[5].text = MicrofonP[y].B2T;
+                        button.GetComponent<GamePrefab>().InfoBasa[2].text = MicrofonP[button.GetComponent<GamePrefab>().ID - 1].Info1 + "%";
+                        button.GetComponent<GamePrefab>().InfoBasa[3].text = MicrofonP[button.GetComponent<GamePrefab>().ID - 1].Info2;
+                        button.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
+                        ButtonGame[CheckButon] = button;
+                        button.GetComponent<GamePrefab>().CheckButton = CheckButon;
                         CheckButon++;
                     }
                 }
@@ -474,22 +474,22 @@ public class Shop : MonoBehaviour
                 {
                     if (NaushInt < NaushP[y].ID && CheckButon != 4)
                     {
-                        GameObject yyy = Instantiate(prefab);
-                        yyy.transform.SetParent(ShopBuyPanel[1].transform, false);
-                        yyy.GetComponent<GamePrefab>().ID = NaushP[y].ID;
-                        yyy.GetComponent<GamePrefab>().Icon.sprite = NaushP[yyy.GetComponent<GamePrefab>().ID - 1].Icon;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[0].text = NaushP[yyy.GetComponent<GamePrefab>().ID - 1].NameGame;
+                        GameObject button = Instantiate(prefab);
+                        button.transform.SetParent(ShopBuyPanel[1].transform, false);
+                        button.GetComponent<GamePrefab>().ID = NaushP[y].ID;
+                        button.GetComponent<GamePrefab>().Icon.sprite = NaushP[button.GetComponent<GamePrefab>().ID - 1].Icon;
+                        button.GetComponent<GamePrefab>().InfoBasa[0].text = NaushP[button.GetComponent<GamePrefab>().ID - 1].NameGame;
 
-                        yyy.GetComponent<GamePrefab>().InfoBasa[1].text = NaushP[yyy.GetComponent<GamePrefab>().ID - 1].Price.ToString();
+                        button.GetComponent<GamePrefab>().InfoBasa[1].text = NaushP[button.GetComponent<GamePrefab>().ID - 1].Price.ToString();
 
-                        yyy.GetComponent<GamePrefab>().InfoBasa[4].text = NaushP[y].B1T;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[5].text = NaushP[y].B2T;
+                        button.GetComponent<GamePrefab>().InfoBasa[4].text = NaushP[y].B1T;
+                        button.GetComponent<GamePrefab>().InfoBasa[5].text = NaushP[y].B2T;
                         
-                            yyy.GetComponent<GamePrefab>().InfoBasa[2].text = NaushP[yyy.GetComponent<GamePrefab>().ID - 1].Info1.ToString();
-                        yyy.GetComponent<GamePrefab>().InfoBasa[3].text = NaushP[yyy.GetComponent<GamePrefab>().ID - 1].Info2;
-                        yyy.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
-                        ButtonGame[CheckButon] = yyy;
-                        yyy.GetComponent<GamePrefab>().CheckButton = CheckButon;
+                            button.GetComponent<GamePrefab>().InfoBasa[2].text = NaushP[button.GetComponent<GamePrefab>().ID - 1].Info1.ToString();
+                        button.GetComponent<GamePrefab>().InfoBasa[3].text = NaushP[button.GetComponent<GamePrefab>().ID - 1].Info2;
+                        button.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
+                        ButtonGame[CheckButon] = button;
+                        button.GetComponent<GamePrefab>().CheckButton = CheckButon;
                         CheckButon++;
                     }
                 }
@@ -504,21 +504,21 @@ public class Shop : MonoBehaviour
                 {
                     if (MouseInt < MouseP[y].ID && CheckButon != 4)
                     {
-                        GameObject yyy = Instantiate(prefab);
-                        yyy.transform.SetParent(ShopBuyPanel[1].transform, false);
-                        yyy.GetComponent<GamePrefab>().ID = MouseP[y].ID;
-                        yyy.GetComponent<GamePrefab>().Icon.sprite = MouseP[yyy.GetComponent<GamePrefab>().ID - 1].Icon;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[0].text = MouseP[yyy.GetComponent<GamePrefab>().ID - 1].NameGame;
+                        GameObject button = Instantiate(prefab);
+                        button.transform.SetParent(ShopBuyPanel[1].transform, false);
+                        button.GetComponent<GamePrefab>().ID = MouseP[y].ID;
+                        button.GetComponent<GamePrefab>().Icon.sprite = MouseP[button.GetComponent<GamePrefab>().ID - 1].Icon;
+                        button.GetComponent<GamePrefab>().InfoBasa[0].text = MouseP[button.GetComponent<GamePrefab>().ID - 1].NameGame;
 
-                        yyy.GetComponent<GamePrefab>().InfoBasa[1].text = MouseP[yyy.GetComponent<GamePrefab>().ID - 1].Price.ToString();
+                        button.GetComponent<GamePrefab>().InfoBasa[1].text = MouseP[button.GetComponent<GamePrefab>().ID - 1].Price.ToString();
                         
-                            yyy.GetComponent<GamePrefab>().InfoBasa[4].text = MouseP[y].B1T;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[5].text = MouseP[y].B2T;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[2].text = MouseP[yyy.GetComponent<GamePrefab>().ID - 1].Info1.ToString();
-                        yyy.GetComponent<GamePrefab>().InfoBasa[3].text = MouseP[yyy.GetComponent<GamePrefab>().ID - 1].Info2;
-                        yyy.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
-                        ButtonGame[CheckButon] = yyy;
-                        yyy.GetComponent<GamePrefab>().CheckButton = CheckButon;
+                            button.GetComponent<GamePrefab>().InfoBasa[4].text = MouseP[y].B1T;
+                        button.GetComponent<GamePrefab>().InfoBasa[5].text = MouseP[y].B2T;
+                        button.GetComponent<GamePrefab>().InfoBasa[2].text = MouseP[button.GetComponent<GamePrefab>().ID - 1].Info1.ToString();
+                        button.GetComponent<GamePrefab>().InfoBasa[3].text = MouseP[button.GetComponent<GamePrefab>().ID - 1].Info2;
+                        button.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
+                        ButtonGame[CheckButon] = button;
+                        button.GetComponent<GamePrefab>().CheckButton = CheckButon;
                         CheckButon++;
                     }
                 }
@@ -532,20 +532,20 @@ public class Shop : MonoBehaviour
                 {
                     if (KlavaInt < KlavaP[y].ID && CheckButon != 4)
                     {
-                        GameObject yyy = Instantiate(prefab);
-                        yyy.transform.SetParent(ShopBuyPanel[1].transform, false);
-                        yyy.GetComponent<GamePrefab>().ID = KlavaP[y].ID;
-                        yyy.GetComponent<GamePrefab>().Icon.sprite = KlavaP[yyy.GetComponent<GamePrefab>().ID - 1].Icon;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[0].text = KlavaP[yyy.GetComponent<GamePrefab>().ID - 1].NameGame;
+                        GameObject button = Instantiate(prefab);
+                        button.transform.SetParent(ShopBuyPanel[1].transform, false);
+                        button.GetComponent<GamePrefab>().ID = KlavaP[y].ID;
+                        button.GetComponent<GamePrefab>().Icon.sprite = KlavaP[button.GetComponent<GamePrefab>().ID - 1].Icon;
+                        button.GetComponent<GamePrefab>().InfoBasa[0].text = KlavaP[button.GetComponent<GamePrefab>().ID - 1].NameGame;
 
-                        yyy.GetComponent<GamePrefab>().InfoBasa[1].text = KlavaP[yyy.GetComponent<GamePrefab>().ID - 1].Price.ToString();
-                        yyy.GetComponent<GamePrefab>().InfoBasa[4].text = KlavaP[y].B1T;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[5].text = KlavaP[y].B2T;
-                        yyy.GetComponent<GamePrefab>().InfoBasa[2].text = KlavaP[yyy.GetComponent<GamePrefab>().ID - 1].Info1.ToString();
-                        yyy.GetComponent<GamePrefab>().InfoBasa[3].text = KlavaP[yyy.GetComponent<GamePrefab>().ID - 1].Info2;
-                        yyy.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
-                        ButtonGame[CheckButon] = yyy;
-                        yyy.GetComponent<GamePrefab>().CheckButton = CheckButon;
+                        button.GetComponent<GamePrefab>().InfoBasa[1].text = KlavaP[button.GetComponent<GamePrefab>().ID - 1].Price.ToString();
+                        button.GetComponent<GamePrefab>().InfoBasa[4].text = KlavaP[y].B1T;
+                        button.GetComponent<GamePrefab>().InfoBasa[5].text = KlavaP[y].B2T;
+                        button.GetComponent<GamePrefab>().InfoBasa[2].text = KlavaP[button.GetComponent<GamePrefab>().ID - 1].Info1.ToString();
+                        button.GetComponent<GamePrefab>().InfoBasa[3].text = KlavaP[button.GetComponent<GamePrefab>().ID - 1].Info2;
+                        button.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
+                        ButtonGame[CheckButon] = button;
+                        button.GetComponent<GamePrefab>().CheckButton = CheckButon;
                         CheckButon++;
                     }
                 }

@@ -158,12 +158,12 @@ public class Youtube : MonoBehaviour {
                     {
                         IntColor = 0;
                     }
-                    GameObject be = Instantiate(prefab[0]) as GameObject;
-                    be.transform.SetParent(YoutubeP[2].transform, false);
-                    be.GetComponent<GamePrefab>().ID = GB.GameBasa[a].IDGame;
-                    be.GetComponent<GamePrefab>().Icon.sprite = GB.GameBasa[be.GetComponent<GamePrefab>().ID].Icon;
-                    be.GetComponent<GamePrefab>().InfoBasa[0].text = GB.GameBasa[be.GetComponent<GamePrefab>().ID].NameGameImage;
-                    be.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
+                    GameObject tile = Instantiate(prefab[0]) as GameObject;
+                    tile.transform.SetParent(YoutubeP[2].transform, false);
+                    tile.GetComponent<GamePrefab>().ID = GB.GameBasa[a].IDGame;
+                    tile.GetComponent<GamePrefab>().Icon.sprite = GB.GameBasa[tile.GetComponent<GamePrefab>().ID].Icon;
+                    tile.GetComponent<GamePrefab>().InfoBasa[0].text = GB.GameBasa[tile.GetComponent<GamePrefab>().ID].NameGameImage;
+                    tile.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
                     IntGameCheck++;
 					// Cards sit three to a row. Starting each new row grows the container by 340
 					// and moves it down by 170, which is half the growth, so its top edge stays in
@@ -193,11 +193,11 @@ public class Youtube : MonoBehaviour {
                     {
                         YoutubeP[3].GetComponent<ScrollRect>().enabled = true;
                     }
-                    be.GetComponent<Image>().color = new Color32(System.Convert.ToByte(SplitColorBuy[0]), System.Convert.ToByte(SplitColorBuy[1]), System.Convert.ToByte(SplitColorBuy[2]), 255);
+                    tile.GetComponent<Image>().color = new Color32(System.Convert.ToByte(SplitColorBuy[0]), System.Convert.ToByte(SplitColorBuy[1]), System.Convert.ToByte(SplitColorBuy[2]), 255);
                     // ButtonGame must be at least as long as the number of listed games. Closing
                     // destroys ButtonGame[0..GameBasa.Count-1], so it needs at least
                     // GameBasa.Count entries.
-                    ButtonGame[CheckButon] = be;
+                    ButtonGame[CheckButon] = tile;
                     CheckButon++;
                 }
                 if (GB.GameBasa[a].GameGET == GB.GameBasa[a].GameCOMPLETED && GB.GameBasa[a].GameLP == 0 && GB.GameBasa[a].CheckBuy == 1)
@@ -208,12 +208,12 @@ public class Youtube : MonoBehaviour {
                     {
                         IntColor = 0;
                     }
-                    GameObject be = Instantiate(prefab[0]) as GameObject;
-                    be.transform.SetParent(YoutubeP[2].transform, false);
-                    be.GetComponent<GamePrefab>().ID = GB.GameBasa[a].IDGame;
-                    be.GetComponent<GamePrefab>().Icon.sprite = GB.GameBasa[be.GetComponent<GamePrefab>().ID].Icon;
-                    be.GetComponent<GamePrefab>().InfoBasa[0].text = GB.GameBasa[be.GetComponent<GamePrefab>().ID].NameGameImage;
-                    be.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
+                    GameObject tile = Instantiate(prefab[0]) as GameObject;
+                    tile.transform.SetParent(YoutubeP[2].transform, false);
+                    tile.GetComponent<GamePrefab>().ID = GB.GameBasa[a].IDGame;
+                    tile.GetComponent<GamePrefab>().Icon.sprite = GB.GameBasa[tile.GetComponent<GamePrefab>().ID].Icon;
+                    tile.GetComponent<GamePrefab>().InfoBasa[0].text = GB.GameBasa[tile.GetComponent<GamePrefab>().ID].NameGameImage;
+                    tile.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
                     IntGameCheck++;
                     if (IntGame == 3)
                     {
@@ -238,8 +238,8 @@ public class Youtube : MonoBehaviour {
                     {
                         YoutubeP[3].GetComponent<ScrollRect>().enabled = true;
                     }
-                    be.GetComponent<Image>().color = new Color32(System.Convert.ToByte(SplitColorBuy[0]), System.Convert.ToByte(SplitColorBuy[1]), System.Convert.ToByte(SplitColorBuy[2]), 255);
-                    ButtonGame[CheckButon] = be;
+                    tile.GetComponent<Image>().color = new Color32(System.Convert.ToByte(SplitColorBuy[0]), System.Convert.ToByte(SplitColorBuy[1]), System.Convert.ToByte(SplitColorBuy[2]), 255);
+                    ButtonGame[CheckButon] = tile;
                     CheckButon++;
 
                 }

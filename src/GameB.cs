@@ -48,19 +48,19 @@ public class GameB : MonoBehaviour {
 	public void PlayGame(int index){
 		if(index == 0) {
 			PanelInfoGame [5].SetActive (true);
-			IntTimer = 180 + (int)CameraObject.LvlGame * 2;
+			IntTimer = 180 + CameraObject.LvlGame * 2;
 			int TimerPlus = 0;
 			if(CameraObject.GetComponent<Shop>().VideoInt > 0){
-				TimerPlus += (int)CameraObject.GetComponent<Shop> ().Video [(int)CameraObject.GetComponent<Shop> ().VideoInt - 1].Time;
+				TimerPlus += CameraObject.GetComponent<Shop> ().Video [CameraObject.GetComponent<Shop> ().VideoInt - 1].Time;
 			}
 			if (CameraObject.GetComponent<Shop> ().ProcInt > 0) {
-				TimerPlus += (int)CameraObject.GetComponent<Shop> ().ProcP [(int)CameraObject.GetComponent<Shop> ().ProcInt - 1].Info2;
+				TimerPlus += CameraObject.GetComponent<Shop> ().ProcP [CameraObject.GetComponent<Shop> ().ProcInt - 1].Info2;
 			}
 			// The timer is 180 seconds minus the video card Time and the processor Info2 bonuses,
 			// and minus Skills[2]. An empty slot (index 0) adds no bonus, and the arrays are read
 			// at index minus 1.
 			IntTimer = 180 - TimerPlus;
-			IntTimer -= (int)CameraObject.Skills [2];
+			IntTimer -= CameraObject.Skills [2];
 			PrimerText [8].text = GameBasa [InfoGameID].NameGame;
 			PrimerText [7].text = "ОСТАЛОСЬ " + IntTimer + " СЕК";
 			StartCoroutine (TimerCur ());
@@ -155,8 +155,8 @@ public class GameB : MonoBehaviour {
 				// example, DOSGET 20 and GET 8 give 20/8 = 2, so the gain is Random.Range(1, 5),
 				// which is 1 to 4. The low end is kept at 0, so the count never falls. GameGET must be
 				// nonzero here.
-				GameBasa [InfoGameID].GameDOSCOMPLETED += Random.Range (Math.Max (0, (int)GameBasa [InfoGameID].GameDOSGET / (int)GameBasa [InfoGameID].GameGET - 1), 
-					(int)GameBasa [InfoGameID].GameDOSGET / (int)GameBasa [InfoGameID].GameGET + 3);
+				GameBasa [InfoGameID].GameDOSCOMPLETED += Random.Range (Math.Max (0, GameBasa [InfoGameID].GameDOSGET / GameBasa [InfoGameID].GameGET - 1), 
+					GameBasa [InfoGameID].GameDOSGET / GameBasa [InfoGameID].GameGET + 3);
 				// DOSGET is raised to the achieved count, so the achievement bar on the info panel
 				// never goes above 1.
 				if (GameBasa [InfoGameID].GameDOSCOMPLETED >= GameBasa [InfoGameID].GameDOSGET) {
@@ -191,20 +191,20 @@ public class GameB : MonoBehaviour {
 					PPrefab.GetComponent<GamePrefab> ().ID = GameBasa [i].IDGame;
 					// GameBasa is indexed by IDGame, so each game's IDGame must equal its position
 					// in the list.
-					PPrefab.GetComponent<GamePrefab> ().Icon.sprite = GameBasa[(int)PPrefab.GetComponent<GamePrefab> ().ID].Icon;
-					PPrefab.GetComponent<GamePrefab> ().InfoBasa[0].text = GameBasa[(int)PPrefab.GetComponent<GamePrefab> ().ID].NameGame;
-					PPrefab.GetComponent<GamePrefab> ().InfoBasa[1].text = GameBasa[(int)PPrefab.GetComponent<GamePrefab> ().ID].Price.ToString();
+					PPrefab.GetComponent<GamePrefab> ().Icon.sprite = GameBasa[PPrefab.GetComponent<GamePrefab> ().ID].Icon;
+					PPrefab.GetComponent<GamePrefab> ().InfoBasa[0].text = GameBasa[PPrefab.GetComponent<GamePrefab> ().ID].NameGame;
+					PPrefab.GetComponent<GamePrefab> ().InfoBasa[1].text = GameBasa[PPrefab.GetComponent<GamePrefab> ().ID].Price.ToString();
 					// JestDisk values above 100 are labelled Mb and the rest Gb. Videokarta uses 8
 					// as the cut-off between the two units.
-					if(GameBasa[(int)PPrefab.GetComponent<GamePrefab> ().ID].JestDisk > 100){
-						PPrefab.GetComponent<GamePrefab> ().InfoBasa[2].text = GameBasa[(int)PPrefab.GetComponent<GamePrefab> ().ID].JestDisk + " Mb";
+					if(GameBasa[PPrefab.GetComponent<GamePrefab> ().ID].JestDisk > 100){
+						PPrefab.GetComponent<GamePrefab> ().InfoBasa[2].text = GameBasa[PPrefab.GetComponent<GamePrefab> ().ID].JestDisk + " Mb";
 					}else{
-						PPrefab.GetComponent<GamePrefab> ().InfoBasa[2].text = GameBasa[(int)PPrefab.GetComponent<GamePrefab> ().ID].JestDisk + " Gb";
+						PPrefab.GetComponent<GamePrefab> ().InfoBasa[2].text = GameBasa[PPrefab.GetComponent<GamePrefab> ().ID].JestDisk + " Gb";
 					}
-					if(GameBasa[(int)PPrefab.GetComponent<GamePrefab> ().ID].Videokarta > 8){
-						PPrefab.GetComponent<GamePrefab> ().InfoBasa[3].text = GameBasa[(int)PPrefab.GetComponent<GamePrefab> ().ID].Videokarta + " Mb";
+					if(GameBasa[PPrefab.GetComponent<GamePrefab> ().ID].Videokarta > 8){
+						PPrefab.GetComponent<GamePrefab> ().InfoBasa[3].text = GameBasa[PPrefab.GetComponent<GamePrefab> ().ID].Videokarta + " Mb";
 					}else{
-						PPrefab.GetComponent<GamePrefab> ().InfoBasa[3].text = GameBasa[(int)PPrefab.GetComponent<GamePrefab> ().ID].Videokarta + " Gb";
+						PPrefab.GetComponent<GamePrefab> ().InfoBasa[3].text = GameBasa[PPrefab.GetComponent<GamePrefab> ().ID].Videokarta + " Gb";
 					}
 					PPrefab.GetComponent<GamePrefab> ().CameraObject = CameraObject.GetComponent<GameB>();
 					ButtonGame[KeyInt] = PPrefab;
@@ -235,22 +235,22 @@ public class GameB : MonoBehaviour {
 			// compare with Videokarta.
 			int VideoPamyt = 256;
 			if (CameraObject.GetComponent<Shop> ().VideoInt > 0) {
-				if ((float)CameraObject.GetComponent<Shop> ().Video [(int)CameraObject.GetComponent<Shop> ().VideoInt - 1].Pamayt < 100) {
-					VideoPamyt = (int)((float)CameraObject.GetComponent<Shop> ().Video [(int)CameraObject.GetComponent<Shop> ().VideoInt - 1].Pamayt * 1000);
+				if (CameraObject.GetComponent<Shop> ().Video [CameraObject.GetComponent<Shop> ().VideoInt - 1].Pamayt < 100) {
+					VideoPamyt = (int)(CameraObject.GetComponent<Shop> ().Video [CameraObject.GetComponent<Shop> ().VideoInt - 1].Pamayt * 1000);
 				} else {
-					VideoPamyt = (int)(float)CameraObject.GetComponent<Shop> ().Video [(int)CameraObject.GetComponent<Shop> ().VideoInt - 1].Pamayt;
+					VideoPamyt = (int)CameraObject.GetComponent<Shop> ().Video [CameraObject.GetComponent<Shop> ().VideoInt - 1].Pamayt;
 				}
 			}
 			// A purchase needs four things: enough money, enough free disk space, enough video
 			// memory, and a positive price. A price of 0 always goes to the error branch.
 			if(CameraObject.MoneyS >= GameBasa[InfoGameID].Price && 
-				(int)CameraObject.MinDisk + (int)GameBasa[InfoGameID].JestDisk <= CameraObject.MaxDisk &&
-				(int)GameBasa[InfoGameID].Videokarta <= VideoPamyt &&
+				CameraObject.MinDisk + GameBasa[InfoGameID].JestDisk <= CameraObject.MaxDisk &&
+				GameBasa[InfoGameID].Videokarta <= VideoPamyt &&
 				GameBasa[InfoGameID].Price > 0){
 				CameraObject.MoneyS -= GameBasa[InfoGameID].Price;
-				CameraObject.MinDisk += (int)GameBasa [InfoGameID].JestDisk;
-				ProcDisk = 1f / (int)CameraObject.MaxDisk;
-				GameProcent [2].fillAmount = (int)CameraObject.MinDisk * ProcDisk;
+				CameraObject.MinDisk += GameBasa [InfoGameID].JestDisk;
+				ProcDisk = 1f / CameraObject.MaxDisk;
+				GameProcent [2].fillAmount = CameraObject.MinDisk * ProcDisk;
 				GameInt [3].text = (int)(GameProcent [2].fillAmount * 100) + "%";
 				// GameGET (the number of completions needed, 4 to 14) and GameDOSGET (the
 				// achievement target, 10 to 34) are rolled only at purchase time. From then on
@@ -268,8 +268,8 @@ public class GameB : MonoBehaviour {
 				GameObject PPrefab = Instantiate(prefab[0]);
 				PPrefab.transform.SetParent(PanelPrefab[0].transform, false);
 				PPrefab.GetComponent<GamePrefab> ().ID = GameBasa [InfoGameID].IDGame;
-				PPrefab.GetComponent<GamePrefab> ().Icon.sprite = GameBasa[(int)PPrefab.GetComponent<GamePrefab> ().ID].Icon;
-				PPrefab.GetComponent<GamePrefab> ().InfoBasa[0].text = GameBasa[(int)PPrefab.GetComponent<GamePrefab> ().ID].NameGameImage;
+				PPrefab.GetComponent<GamePrefab> ().Icon.sprite = GameBasa[PPrefab.GetComponent<GamePrefab> ().ID].Icon;
+				PPrefab.GetComponent<GamePrefab> ().InfoBasa[0].text = GameBasa[PPrefab.GetComponent<GamePrefab> ().ID].NameGameImage;
 				PPrefab.GetComponent<GamePrefab> ().CameraObject = CameraObject.GetComponent<GameB>();
 				IntGameCheck[0] += 1;
 				// The grid holds three tiles per row. When a fourth tile starts a new row, the
@@ -303,7 +303,7 @@ public class GameB : MonoBehaviour {
 				if(CameraObject.MoneyS < GameBasa[InfoGameID].Price){
 					CameraObject.GetComponent<Shop> ().ErrorText.text = "ВАМ НЕ ХВАТАЕТ ДЕНЕГ НА ДАННУЮ ПОКУПКУ";
 					CameraObject.GetComponent<Shop> ().ShopBuyPanel [3].GetComponent<RectTransform> ().anchoredPosition = new Vector2 (0, -110);
-				}else if((int)CameraObject.MinDisk + (int)GameBasa[InfoGameID].JestDisk > CameraObject.MaxDisk){
+				}else if(CameraObject.MinDisk + GameBasa[InfoGameID].JestDisk > CameraObject.MaxDisk){
 					CameraObject.GetComponent<Shop> ().ErrorText.text = "НА ЖЕСТКОМ ДИСКЕ НЕДОСТАТОЧНО МЕСТА";
 					CameraObject.GetComponent<Shop> ().ShopBuyPanel [3].GetComponent<RectTransform> ().anchoredPosition = new Vector2 (0, -110);
 				}else{
@@ -337,8 +337,8 @@ public class GameB : MonoBehaviour {
 					GameObject PPrefab = Instantiate(prefab[0]);
 					PPrefab.transform.SetParent(PanelPrefab[0].transform, false);
 					PPrefab.GetComponent<GamePrefab> ().ID = GameBasa [i].IDGame;
-					PPrefab.GetComponent<GamePrefab> ().Icon.sprite = GameBasa[(int)PPrefab.GetComponent<GamePrefab> ().ID].Icon;
-					PPrefab.GetComponent<GamePrefab> ().InfoBasa[0].text = GameBasa[(int)PPrefab.GetComponent<GamePrefab> ().ID].NameGameImage;
+					PPrefab.GetComponent<GamePrefab> ().Icon.sprite = GameBasa[PPrefab.GetComponent<GamePrefab> ().ID].Icon;
+					PPrefab.GetComponent<GamePrefab> ().InfoBasa[0].text = GameBasa[PPrefab.GetComponent<GamePrefab> ().ID].NameGameImage;
 					PPrefab.GetComponent<GamePrefab> ().CameraObject = CameraObject.GetComponent<GameB>();
 					IntGameCheck[0] += 1;
 					if(IntGame [0] == 3){
@@ -366,8 +366,8 @@ public class GameB : MonoBehaviour {
 					GameObject PPrefab = Instantiate(prefab[0]);
 					PPrefab.transform.SetParent(PanelPrefab[2].transform, false);
 					PPrefab.GetComponent<GamePrefab> ().ID = GameBasa [i].IDGame;
-					PPrefab.GetComponent<GamePrefab> ().Icon.sprite = GameBasa[(int)PPrefab.GetComponent<GamePrefab> ().ID].Icon;
-					PPrefab.GetComponent<GamePrefab> ().InfoBasa[0].text = GameBasa[(int)PPrefab.GetComponent<GamePrefab> ().ID].NameGameImage;
+					PPrefab.GetComponent<GamePrefab> ().Icon.sprite = GameBasa[PPrefab.GetComponent<GamePrefab> ().ID].Icon;
+					PPrefab.GetComponent<GamePrefab> ().InfoBasa[0].text = GameBasa[PPrefab.GetComponent<GamePrefab> ().ID].NameGameImage;
 					PPrefab.GetComponent<GamePrefab> ().CameraObject = CameraObject.GetComponent<GameB>();
 					IntGameCheck[2] += 1;
 					if(IntGame [2] == 3){
@@ -398,8 +398,8 @@ public class GameB : MonoBehaviour {
 			PanelsGame[3].SetActive(false);
 			// The disk fill is MinDisk divided by MaxDisk. For example, 30 out of 120 gives a 0.25
 			// fill and the text "25%". MaxDisk must be nonzero.
-			ProcDisk = 1f / (int)CameraObject.MaxDisk;
-			GameProcent [2].fillAmount = (int)CameraObject.MinDisk * ProcDisk;
+			ProcDisk = 1f / CameraObject.MaxDisk;
+			GameProcent [2].fillAmount = CameraObject.MinDisk * ProcDisk;
 			GameInt [3].text = (int)(GameProcent [2].fillAmount * 100) + "%";
 		}
 		if(index == 2) {
@@ -428,10 +428,10 @@ public class GameB : MonoBehaviour {
 			PanelInfoGame[0].GetComponent<RectTransform>().anchoredPosition = new Vector2(0, 0);
 			// GameGET and GameDOSGET must be nonzero. Otherwise the reciprocal is infinite and the
 			// fill amount comes out as NaN.
-			ProcGame = 1f / (int)GameBasa [InfoGameID].GameGET;
-			ProcDost = 1f / (int)GameBasa [InfoGameID].GameDOSGET;
-			GameProcent [0].fillAmount = (int)GameBasa [InfoGameID].GameCOMPLETED * ProcGame;
-			GameProcent [1].fillAmount = (int)GameBasa [InfoGameID].GameDOSCOMPLETED * ProcDost;
+			ProcGame = 1f / GameBasa [InfoGameID].GameGET;
+			ProcDost = 1f / GameBasa [InfoGameID].GameDOSGET;
+			GameProcent [0].fillAmount = GameBasa [InfoGameID].GameCOMPLETED * ProcGame;
+			GameProcent [1].fillAmount = GameBasa [InfoGameID].GameDOSCOMPLETED * ProcDost;
 			GameInt [0].text = (int)(GameProcent [0].fillAmount * 100) + "%";
 			GameInt [1].text = GameBasa [InfoGameID].GameDOSCOMPLETED + "/" + GameBasa [InfoGameID].GameDOSGET;
 			GameInt [2].text = GameBasa [InfoGameID].NameGame;
@@ -479,7 +479,7 @@ public class GameB : MonoBehaviour {
 			if (CameraObject.GetComponent<Shop> ().VideoInt > 0) {
 				// Video memory under 100 is shown as Gb and larger values as Mb, the same cut-off
 				// the purchase check uses.
-				if ((float)CameraObject.GetComponent<Shop> ().Video [CameraObject.GetComponent<Shop> ().VideoInt - 1].Pamayt < 100) {
+				if (CameraObject.GetComponent<Shop> ().Video [CameraObject.GetComponent<Shop> ().VideoInt - 1].Pamayt < 100) {
 					InfoIntPC [1].text = CameraObject.GetComponent<Shop> ().Video [CameraObject.GetComponent<Shop> ().VideoInt - 1].Pamayt + " Gb";
 				} else {
 					InfoIntPC [1].text = CameraObject.GetComponent<Shop> ().Video [CameraObject.GetComponent<Shop> ().VideoInt - 1].Pamayt + " Mb";

@@ -61,7 +61,7 @@ public class TimeCheck : MonoBehaviour
         else
         {
             // Устанавливает число в переменную checkint и делает её Obscured.
-            checkint = (ObscuredInt)(ts.Days % 10);
+            checkint = ts.Days % 10;
             // Если результат 1, то присваиваем "день".
             if (checkint == 1) { TextDays = checkD[0]; }
             // checkint между 1 и 5 - присвоить "дня".
@@ -85,7 +85,7 @@ public class TimeCheck : MonoBehaviour
         {
             // Hours never go above 23, so the second character here is always the last digit. For
             // example 21 gives 1 and index 0, and 23 gives 3 and index 1.
-            checkint = (ObscuredInt)int.Parse(ts.Hours.ToString().Substring(1, 1));
+            checkint = int.Parse(ts.Hours.ToString().Substring(1, 1));
             if (checkint == 1) { TextHours = checkH[0]; }
             else if (checkint > 1 && checkint < 5) { TextHours = checkH[1]; }
             else { TextHours = checkH[2]; }
@@ -104,7 +104,7 @@ public class TimeCheck : MonoBehaviour
         {
             // Minutes range from 21 to 59 here, so this character is the last digit. For example
             // 45 gives 5 and index 2, and 31 gives 1 and index 0.
-            checkint = (ObscuredInt)int.Parse(ts.Minutes.ToString().Substring(1, 1));
+            checkint = int.Parse(ts.Minutes.ToString().Substring(1, 1));
             if (checkint == 1) { TextMinutes = checkM[0]; }
             else if (checkint > 1 && checkint < 5) { TextMinutes = checkM[1]; }
             else { TextMinutes = checkM[2]; }

@@ -157,7 +157,7 @@ public class Works : MonoBehaviour
             if (CameraObject.GetComponent<Shop>().NaushInt > 0)
             {
                 // Extra experience from the bought Naush item is added to both ends of the range.
-                CameraObject.MinXP += Random.Range(WorksCheck[CheckWork].MinXP + (int)CameraObject.GetComponent<Shop>().NaushP[CameraObject.GetComponent<Shop>().NaushInt - 1].Info1, WorksCheck[CheckWork].MaxXP + (int)CameraObject.GetComponent<Shop>().NaushP[CameraObject.GetComponent<Shop>().NaushInt - 1].Info1);
+                CameraObject.MinXP += Random.Range(WorksCheck[CheckWork].MinXP + CameraObject.GetComponent<Shop>().NaushP[CameraObject.GetComponent<Shop>().NaushInt - 1].Info1, WorksCheck[CheckWork].MaxXP + CameraObject.GetComponent<Shop>().NaushP[CameraObject.GetComponent<Shop>().NaushInt - 1].Info1);
             }
             else
             {

@@ -306,7 +306,7 @@ public class Youtube : MonoBehaviour {
             IntYouTube = 210+ CameraObject.LvlGame*2;
 			// The last seventh of the countdown is shown as editing. Example: 220 / 7 gives 31, so
 			// the final 31 seconds read "МОНТИРУЕМ ВИДЕО".
-			CInfoYou = (int)IntYouTube / 7;
+			CInfoYou = IntYouTube / 7;
 
             // The info card is hidden first, and then OpenYoutube(3) closes the game list and
             // destroys its cards. Only the timer panel stays on screen.

@@ -514,7 +514,7 @@ public class Shop : MonoBehaviour
                         
                             button.GetComponent<GamePrefab>().InfoBasa[4].text = MouseP[y].B1T;
                         button.GetComponent<GamePrefab>().InfoBasa[5].text = MouseP[y].B2T;
-                        button.GetComponent<GamePrefab>().InfoBasa[2].text = MouseP[button.GetComponent<GamePrefab>().ID - 1].Info1.ToString();
+                        button.GetComponent<GamePrefab>().InfoBasa[2].text = MouseP[button.GetComponent<GamePrefab>().ID - 1].Info1;
                         button.GetComponent<GamePrefab>().InfoBasa[3].text = MouseP[button.GetComponent<GamePrefab>().ID - 1].Info2;
                         button.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
                         ButtonGame[CheckButon] = button;
@@ -541,7 +541,7 @@ public class Shop : MonoBehaviour
                         button.GetComponent<GamePrefab>().InfoBasa[1].text = KlavaP[button.GetComponent<GamePrefab>().ID - 1].Price.ToString();
                         button.GetComponent<GamePrefab>().InfoBasa[4].text = KlavaP[y].B1T;
                         button.GetComponent<GamePrefab>().InfoBasa[5].text = KlavaP[y].B2T;
-                        button.GetComponent<GamePrefab>().InfoBasa[2].text = KlavaP[button.GetComponent<GamePrefab>().ID - 1].Info1.ToString();
+                        button.GetComponent<GamePrefab>().InfoBasa[2].text = KlavaP[button.GetComponent<GamePrefab>().ID - 1].Info1;
                         button.GetComponent<GamePrefab>().InfoBasa[3].text = KlavaP[button.GetComponent<GamePrefab>().ID - 1].Info2;
                         button.GetComponent<GamePrefab>().CameraObject = CameraObject.GetComponent<GameB>();
                         ButtonGame[CheckButon] = button;
@@ -985,7 +985,7 @@ public class Shop : MonoBehaviour
         SaveOneStringShop = ObscuredPrefs.GetString("SaveShop");
         EncryptionSaveLoad(2);
         // Field positions must match the order written by SaveStringShop.
-        LoadShop = SaveOneStringShop.Split(char.Parse(","));
+        LoadShop = SaveOneStringShop.Split(',');
         MonitorInt = int.Parse(LoadShop[0]);
         CorpusInt = int.Parse(LoadShop[1]);
         VideoInt = int.Parse(LoadShop[2]);

@@ -145,7 +145,7 @@ public class TimeCheck : MonoBehaviour
 
         // Делаем проверку Интернета на 1, т.к. в предыдущей проверке мы его сделали 0. Может пригодиться, если будете
         // оставлять.
-        rek.GetComponent<Reklama>().CheckInternet = 1;
+        rek.CheckInternet = 1;
 
         // Делаем проверку, если есть сохраненная дата, то производим вычисления через TimeSpan.
         if (ObscuredPrefs.HasKey("Last"))
@@ -195,7 +195,7 @@ public class TimeCheck : MonoBehaviour
 
         // Делаем проверку Интернета на 1, т.к. в предыдущей проверке мы его сделали 0. Может пригодиться, если будете
         // оставлять.
-        rek.GetComponent<Reklama>().CheckInternet = 1;
+        rek.CheckInternet = 1;
 
         // Делаем проверку, есть ли сохраненное время. Если да, то вычисляем разницу для YouTube.
         if (ObscuredPrefs.HasKey("YouTime"))

@@ -158,7 +158,7 @@ public class Youtube : MonoBehaviour {
                     {
                         IntColor = 0;
                     }
-                    GameObject tile = Instantiate(prefab[0]) as GameObject;
+                    GameObject tile = Instantiate(prefab[0]);
                     tile.transform.SetParent(YoutubeP[2].transform, false);
                     tile.GetComponent<GamePrefab>().ID = GB.GameBasa[a].IDGame;
                     tile.GetComponent<GamePrefab>().Icon.sprite = GB.GameBasa[tile.GetComponent<GamePrefab>().ID].Icon;
@@ -208,7 +208,7 @@ public class Youtube : MonoBehaviour {
                     {
                         IntColor = 0;
                     }
-                    GameObject tile = Instantiate(prefab[0]) as GameObject;
+                    GameObject tile = Instantiate(prefab[0]);
                     tile.transform.SetParent(YoutubeP[2].transform, false);
                     tile.GetComponent<GamePrefab>().ID = GB.GameBasa[a].IDGame;
                     tile.GetComponent<GamePrefab>().Icon.sprite = GB.GameBasa[tile.GetComponent<GamePrefab>().ID].Icon;
